@@ -38,7 +38,7 @@ namespace wpc
 		      
 			//registry
 			RegistryKey key = Registry.CurrentUser.OpenSubKey("Control Panel\\Desktop", true);
-			const string BitmapPath = "C:\\WINDOWS\\system32\\spintydr.bmp";
+			string BitmapPath = _defaultWilePath + filename;
             switch(location) {
 				//以下はFlagsとして本来建てるべきだが、独占的関係に有りof統計学
 				case WallpaperLocation.Tile:
@@ -84,7 +84,7 @@ namespace wpc
 			
 			SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, "", SPIF_UPDATEINIFILE|SPIF_SENDWININICHANGE);
 			
-			key.SetValue("Wallpaper", null);
+			key.SetValue("Wallpaper", "");
 		}
 	}
 }

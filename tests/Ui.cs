@@ -32,8 +32,11 @@ namespace wpc.Tests
 					var f = new Form1();
 					f.Show();
 					Application.DoEvents();
-					body(f);
-					if (!f.IsDisposed) f.Close();
+					try {
+						body(f);
+					} finally {
+						if (!f.IsDisposed) f.Close();
+					}
 				} catch (Exception e) { err = e; }
 			});
 			t.SetApartmentState(ApartmentState.STA);

@@ -19,6 +19,12 @@ namespace wpc.Tests
 		{
 			string dir = Path.Combine(Path.GetTempPath(), "wpc-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
+			return Put(dir, bmps);
+		}
+
+		// Writes each file into the folder, its own path as its content.
+		public static string Put(string dir, params string[] bmps)
+		{
 			foreach (string b in bmps) File.WriteAllText(Path.Combine(dir, b), Path.Combine(dir, b));
 			return dir;
 		}

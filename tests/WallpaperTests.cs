@@ -21,9 +21,8 @@ namespace wpc.Tests
 		static string Folder(params string[] bmps)
 		{
 			foreach (string old in Directory.GetFiles(Dir, "*.bmp")) File.Delete(old);
-			foreach (string b in bmps) File.WriteAllText(Path.Combine(Dir, b), b);
 			Desktop().SetValue("Wallpaper", "");
-			return Dir;
+			return Ui.Put(Dir, bmps);
 		}
 
 		static string Wallpaper()

@@ -2497,6 +2497,7 @@ namespace wpc {
 				return;
 			} else if (i == 1) {
 				Interaction.MsgBox("１ファイルのため、切替のみ行いました。", MsgBoxStyle.Information | MsgBoxStyle.OkOnly, null);
+				_t.Abort();
 				ButtonEnable(true);
 			}
 		}

@@ -94,6 +94,23 @@ namespace wpc.Tests
 		}
 
 		[Fact]
+		public void SlideshowOfOneFileOnlySwitchesIt()
+		{
+			string other = Ui.NewFolder("b.bmp");
+			Ui.Run(Folder("a.bmp"), f => {
+				f.NumericUpDown1.Text = "1";
+				var said = Ui.Answer("OK");
+				f.Button4.PerformClick();
+				Assert.Single(said);
+				Assert.Equal("a.bmp", Wallpaper());
+				Ui.Drop(f.ListBox1, Path.Combine(other, "b.bmp"));
+				Assert.Equal(2, f.ListBox1.Items.Count);
+				DateTime end = DateTime.Now.AddSeconds(3);
+				Ui.Pump(() => { Assert.Equal("a.bmp", Wallpaper()); return DateTime.Now > end; });
+			});
+		}
+
+		[Fact]
 		public void SlideshowInRandomOrderAlternatesBetweenTwo()
 		{
 			Ui.Run(Folder("a.bmp", "b.bmp"), f => {

@@ -2499,6 +2499,7 @@ namespace wpc {
 				Interaction.MsgBox("１ファイルのため、切替のみ行いました。", MsgBoxStyle.Information | MsgBoxStyle.OkOnly, null);
 				_t.Abort();
 				ButtonEnable(true);
+				this.Cursor = Cursors.Default;
 			}
 		}
 		private void WallChanger()
@@ -2507,9 +2508,9 @@ namespace wpc {
 			int before = -1;
 			int next=0;
 			int Wait = 0;
-			Wait = System.Convert.ToInt32(NumericUpDown1.Text) * 1000;
+			Wait = System.Convert.ToInt32(this.Invoke(new Func<string>(() => NumericUpDown1.Text))) * 1000;
 			
-			if (ListBox1.Items.Count == 0) {
+			if ((int)this.Invoke(new Func<int>(() => ListBox1.Items.Count)) == 0) {
 				return;
 			}
 			
@@ -2518,41 +2519,43 @@ namespace wpc {
 			
 			//ここに常に１のﾙｰﾌﾟ
 			while (1 == 1) {
-				//変更するファイル名を決める
+				this.Invoke((MethodInvoker)delegate {
+					//変更するファイル名を決める
 				
-				if (MenuItem11.Checked) {
-					//Randomに決める--------------------------------
+					if (MenuItem11.Checked) {
+						//Randomに決める--------------------------------
 					
-					next = ranran(ListBox1.Items.Count - 1);
+						next = ranran(ListBox1.Items.Count - 1);
 					
-					if (before == next) {
-						if (ListBox1.Items.Count == (next + 1)) {
-							next = next - 1;
-						} else {
-							next = next + 1;
+						if (before == next && ListBox1.Items.Count > 1) {
+							if (ListBox1.Items.Count == (next + 1)) {
+								next = next - 1;
+							} else {
+								next = next + 1;
+							}
+						}
+					
+					
+					} else {
+						//壱番目から順に表示（最後まで行ったら戻る）----
+					
+					
+						next = before + 1;
+					
+						if (ListBox1.Items.Count == next) {
+							next = 0;
 						}
 					}
-					
-					
-				} else {
-					//壱番目から順に表示（最後まで行ったら戻る）----
-					
-					
-					next = before + 1;
-					
-					if (ListBox1.Items.Count == next) {
-						next = 0;
-					}
-				}
 				
 				
-				//壁紙の変更----------------------------------------
+					//壁紙の変更----------------------------------------
 				
-				ListBox1.ClearSelected();
-				ListBox1.SelectedIndex = next;
-				this.Update();
+					ListBox1.ClearSelected();
+					ListBox1.SelectedIndex = next;
+					this.Update();
 
-				WallpaperChanger.SetWallpaper(((string)ListBox1.Items[next]), WallpaperLocation.Fill);
+					WallpaperChanger.SetWallpaper(((string)ListBox1.Items[next]), WallpaperLocation.Fill);
+				});
 
 				
 				//停止----------------------------------------------
@@ -2583,7 +2586,7 @@ namespace wpc {
 			keta = System.Convert.ToInt32(strTime);
 			data = new Random(keta);
 			
-			returnRan = data.Next(0, index);
+			returnRan = data.Next(0, index + 1);
 			
 			return returnRan;
 		}

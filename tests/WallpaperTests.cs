@@ -83,6 +83,22 @@ namespace wpc.Tests
 		}
 
 		[Fact]
+		public void SlideshowChangesTheWindowOnlyOnItsOwnThread()
+		{
+			// While the window's thread is busy, the slideshow waits for it and leaves the list as it is.
+			Ui.Run(Folder("a.bmp", "b.bmp", "c.bmp"), f => {
+				f.NumericUpDown1.Text = "1";
+				f.Button4.PerformClick();
+				Ui.Pump(() => f.ListBox1.SelectedIndex != -1);
+				int shown = f.ListBox1.SelectedIndex;
+				System.Threading.Thread.Sleep(1500);
+				Assert.Equal(shown, f.ListBox1.SelectedIndex);
+				Ui.Pump(() => f.ListBox1.SelectedIndex != shown);
+				f.Button4.PerformClick();
+			});
+		}
+
+		[Fact]
 		public void SlideshowWithAnEmptyListSaysSo()
 		{
 			Ui.Run(Folder(), f => {
@@ -93,16 +109,30 @@ namespace wpc.Tests
 			});
 		}
 
-		[Fact]
-		public void SlideshowOfOneFileOnlySwitchesIt()
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void SlideshowOfOneFileOnlySwitchesIt(bool random)
 		{
 			string other = Ui.NewFolder("b.bmp");
 			Ui.Run(Folder("a.bmp"), f => {
+				if (random) f.MenuItem11.PerformClick();
 				f.NumericUpDown1.Text = "1";
-				var said = Ui.Answer("OK");
+				// While its message is open the slideshow goes round: the value, cleared after the second
+				// round, is set again before the message is answered.
+				List<string> said = null;
+				int ticks = 0;
+				var later = new System.Windows.Forms.Timer { Interval = 1500 };
+				later.Tick += (s, e) => {
+					if (++ticks == 1) { Desktop().SetValue("Wallpaper", ""); return; }
+					later.Dispose();
+					said = Ui.Answer("OK");
+				};
+				later.Start();
 				f.Button4.PerformClick();
 				Assert.Single(said);
 				Assert.Equal("a.bmp", Wallpaper());
+				Assert.Equal(System.Windows.Forms.Cursors.Default, f.Cursor);
 				Ui.Drop(f.ListBox1, Path.Combine(other, "b.bmp"));
 				Assert.Equal(2, f.ListBox1.Items.Count);
 				DateTime end = DateTime.Now.AddSeconds(3);

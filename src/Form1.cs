@@ -2440,6 +2440,8 @@ namespace wpc {
 			
 			System.IO.File.Copy(_WpcPath + "\\" + ListBox1.SelectedItem.ToString(), _WpcPath + "\\" + fileName, true);
 			
+			ListBox1.ClearSelected();
+			ListBox1.SelectedIndex = index;
 			DeleteFileList();
 			
 			ListBox1.Items.Insert(index, fileName);
@@ -2595,9 +2597,11 @@ namespace wpc {
 		{
 			if (ListBox1.Items.Count > 0) {
 				// TRUSHファイル削除
-				for (int i = 0, count = ListBox1.Items.Count; i < count; i++ ) {
-					if (FileMove( ((string)ListBox1.Items[0])) == 0) {
-						ListBox1.Items.RemoveAt(0);
+				for (int i = 0, count = ListBox1.Items.Count, index = 0; i < count; i++ ) {
+					if (FileMove( ((string)ListBox1.Items[index])) == 0) {
+						ListBox1.Items.RemoveAt(index);
+					} else {
+						index++;
 					}
 				}
 			}

@@ -81,41 +81,52 @@ namespace wpc.Tests
 		[Fact]
 		public void RenameKeepsThePlaceAndSendsTheOldFileToTrush()
 		{
-			string dir = Ui.NewFolder("a.bmp", "b.bmp");
+			string dir = Ui.NewFolder("a.bmp", "b.bmp", "c.bmp");
 			Ui.Run(dir, f => {
 				var said = Ui.Answer("OK");
 				f.MenuItem28.PerformClick();
 				Assert.Single(said);
 
-				f.ListBox1.SelectedItem = "a.bmp";
-				int place = f.ListBox1.SelectedIndex;
+				// With two selected, the first is renamed and the others stay.
+				string[] was = f.ListBox1.Items.Cast<string>().ToArray();
+				f.ListBox1.SetSelected(0, true);
+				f.ListBox1.SetSelected(1, true);
 				Ui.Answer("OK|z");
 				f.MenuItem28.PerformClick();
-				Assert.Equal(2, f.ListBox1.Items.Count);
-				Assert.Equal("z.bmp", f.ListBox1.Items[place]);
+				Assert.Equal(new[] { "z.bmp", was[1], was[2] }, f.ListBox1.Items.Cast<string>());
 				Assert.Equal("z.bmp", f.ListBox1.SelectedItem);
+				Assert.Equal(Path.Combine(dir, was[0]), File.ReadAllText(Path.Combine(dir, "z.bmp")));
+				Assert.True(File.Exists(Path.Combine(dir, "trush", was[0])));
+				Assert.False(File.Exists(Path.Combine(dir, was[0])));
+				Assert.True(File.Exists(Path.Combine(dir, was[1])) && File.Exists(Path.Combine(dir, was[2])));
 			});
-			Assert.Equal(Path.Combine(dir, "a.bmp"), File.ReadAllText(Path.Combine(dir, "z.bmp")));
-			Assert.True(File.Exists(Path.Combine(dir, "trush", "a.bmp")));
-			Assert.False(File.Exists(Path.Combine(dir, "a.bmp")));
 		}
 
 		[Fact]
 		public void DeleteMovesToTrushOrDeletesOutright()
 		{
 			string dir = Ui.NewFolder("a.bmp", "b.bmp", "c.bmp");
+			string[] left = null;
 			Ui.Run(dir, f => {
 				f.ListBox1.SelectedItem = "b.bmp";
 				f.Button5.PerformClick();
 				Assert.Equal(new[] { "a.bmp", "c.bmp" }, f.ListBox1.Items.Cast<string>().OrderBy(s => s));
 				Assert.True(File.Exists(Path.Combine(dir, "trush", "b.bmp")));
 
+				// A first entry whose file has gone is kept, with one message, and the others go on.
+				left = f.ListBox1.Items.Cast<string>().ToArray();
+				File.Delete(Path.Combine(dir, left[0]));
+				var said = Ui.Answer("OK", "OK");
+				f.Button8.PerformClick();
+				Assert.Single(said);
+				Assert.Equal(new[] { left[0] }, f.ListBox1.Items.Cast<string>());
+
 				f.RadioButton2.PerformClick();
 				f.Button8.PerformClick();
 				Assert.Empty(f.ListBox1.Items);
 			});
 			Assert.Empty(Directory.GetFiles(dir, "*.bmp"));
-			Assert.Equal(new[] { "b.bmp" }, Directory.GetFiles(Path.Combine(dir, "trush")).Select(Path.GetFileName));
+			Assert.Equal(new[] { "b.bmp", left[1] }.OrderBy(s => s), Directory.GetFiles(Path.Combine(dir, "trush")).Select(Path.GetFileName).OrderBy(s => s));
 		}
 
 		[Fact]

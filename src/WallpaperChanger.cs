@@ -67,6 +67,7 @@ namespace wpc
 
 			//user32.dll壁紙変更
 			SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, BitmapPath, SPIF_UPDATEINIFILE|SPIF_SENDWININICHANGE);
+			key.Close();
 
 		}
 		
@@ -85,6 +86,7 @@ namespace wpc
 			SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, "", SPIF_UPDATEINIFILE|SPIF_SENDWININICHANGE);
 			
 			key.SetValue("Wallpaper", "");
+			key.Close();
 		}
 	}
 }

@@ -1966,10 +1966,9 @@ namespace wpc {
 
 			// groundフォルダに存在するbmpファイルのファイル名をリストに表示
 
-			string strFuleName, strPathName;
+			string strFuleName;
 
-			int rlt, int1 = 0;
-			strFuleName = "wpcc.ini";
+			int int1 = 0;
 			_WpcPath = Path.GetFullPath(".");
 
 			foreach(string s in Directory.GetFiles(_WpcPath, "*.bmp")){
@@ -2013,7 +2012,7 @@ namespace wpc {
 		private void TskHide() {
 			try {
 				NotifyIcon1.Visible = true;
-			} catch (Exception ex) {
+			} catch (Exception) {
 
 			}
 			ShowInTaskbar = false;
@@ -2029,17 +2028,15 @@ namespace wpc {
 		}
 		
 		private void DandDDrop(object sender, System.Windows.Forms.DragEventArgs e) {
-			string i = "";
 			foreach (string s in (string[])e.Data.GetData(DataFormats.FileDrop)) {
-				i = s;
-				if (ListBox1.Items.Contains(i) == false) {
-					if (Path.GetExtension(i) == ".bmp" | Path.GetExtension(i) == ".BMP" | Path.GetExtension(i) == ".Bmp") {
-						FileSelect(i);
+				if (ListBox1.Items.Contains(s) == false) {
+					if (Path.GetExtension(s) == ".bmp" | Path.GetExtension(s) == ".BMP" | Path.GetExtension(s) == ".Bmp") {
+						FileSelect(s);
 					}else{
 						Interaction.MsgBox("指定できるのはビットマップファイル(*.bmp)のみです。", MsgBoxStyle.OkOnly | MsgBoxStyle.Critical, "残念");
 					}
 				} else {
-					Interaction.MsgBox(i + " は、既にリストに存在してます。", MsgBoxStyle.OkOnly | MsgBoxStyle.Critical, "残念");
+					Interaction.MsgBox(s + " は、既にリストに存在してます。", MsgBoxStyle.OkOnly | MsgBoxStyle.Critical, "残念");
 				}
 			}
 		}
@@ -2164,7 +2161,6 @@ namespace wpc {
 		
 		private void MenuItem22_Click(object sender, System.EventArgs e)
 		{
-			WallpaperChanger w = new WallpaperChanger();
 			WallpaperChanger.RemoveWallpaper();
 			ListBox1.ClearSelected();
 		}
@@ -2211,12 +2207,11 @@ namespace wpc {
 		private void MenuItem18_Click(object sender, System.EventArgs e)
 		{
 			if (File.Exists(_WpcPath + "\\" + "Manual_for_wpc.html")) {
-				System.Diagnostics.Process p;
 				System.Diagnostics.ProcessStartInfo psi =new System.Diagnostics.ProcessStartInfo();
 				psi.FileName = _WpcPath + "\\" + "Manual_for_wpc.html";
 				try {
 					// Process の起動
-					p = System.Diagnostics.Process.Start(psi);
+					System.Diagnostics.Process.Start(psi);
 				}catch(Exception ee){
 					Interaction.MsgBox(ee.Message, MsgBoxStyle.Exclamation | MsgBoxStyle.OkOnly, "エラー発生");
 				}
@@ -2234,9 +2229,7 @@ namespace wpc {
 		
 		private void MenuItem12_Click(object sender, System.EventArgs e)
 		{
-			int rlt=0;
-			
-			rlt = TrushFileDeleteAll();
+			int rlt = TrushFileDeleteAll();
 			
 
 			switch(rlt) {
@@ -2261,9 +2254,6 @@ namespace wpc {
 
 			string FileFullPathName, strRead;
 			int int1 = 0;
-			int rlt=0;
-
-			string gh;
 
 			int i=0;
 
@@ -2305,8 +2295,6 @@ namespace wpc {
 							
 						}
 					}
-					
-					i = 0;
 				}
 				
 				int1 = System.Convert.ToInt32(strRead);
@@ -2350,16 +2338,10 @@ namespace wpc {
 			// ファイルを選択をしてファイル名をリストリストに追加 (このメソッド閉じる）
 			
 			
-			int a=0;
 			try {
 				if (OpenFileDialog1.ShowDialog() == DialogResult.OK) {
-					string i = "";
 					foreach (string s in OpenFileDialog1.FileNames) {
-						
-						i = s;
-						
-
-						FileSelect(i);
+						FileSelect(s);
 						
 					}
 				}
@@ -2455,8 +2437,6 @@ namespace wpc {
 
 			int index;
 			
-			WallpaperChanger w = new WallpaperChanger();
-			
 			index = ListBox1.SelectedIndex;
 			
 			if (index == - 1) {
@@ -2509,16 +2489,13 @@ namespace wpc {
 			
 			int before = -1;
 			int next=0;
-			int Wait = 0;
-			Wait = System.Convert.ToInt32(this.Invoke(new Func<string>(() => NumericUpDown1.Text))) * 1000;
+			int Wait = System.Convert.ToInt32(this.Invoke(new Func<string>(() => NumericUpDown1.Text))) * 1000;
 			
 			if ((int)this.Invoke(new Func<int>(() => ListBox1.Items.Count)) == 0) {
 				return;
 			}
 			
 
-			WallpaperChanger w = new WallpaperChanger();
-			
 			//ここに常に１のﾙｰﾌﾟ
 			while (1 == 1) {
 				this.Invoke((MethodInvoker)delegate {
@@ -2575,7 +2552,7 @@ namespace wpc {
 		{
 			//乱数を所定の文字数で取得
 			
-			int returnRan, keta = 0;
+			int keta = 0;
 			
 			DateTime dt = System.DateTime.Now;
 			Random data;
@@ -2588,9 +2565,7 @@ namespace wpc {
 			keta = System.Convert.ToInt32(strTime);
 			data = new Random(keta);
 			
-			returnRan = data.Next(0, index + 1);
-			
-			return returnRan;
+			return data.Next(0, index + 1);
 		}
 		
 		private void DeleteAllFileList()

@@ -2311,7 +2311,7 @@ namespace wpc {
 		}
 		
 		
-		private object iniWrite() {
+		private void iniWrite() {
 			string FileFullPathName;
 			
 			// 情報保存ファイル取得
@@ -2329,8 +2329,6 @@ namespace wpc {
 			sw = new StreamWriter(FileFullPathName, false, System.Text.Encoding.GetEncoding(932));
 			sw.Write(int1);
 			sw.Close();
-			
-			return null;
 		}
 
 		private void FileAddList() {
@@ -2350,7 +2348,7 @@ namespace wpc {
 			}
 		}
 		
-		private object FileSelect(string strFile) {
+		private void FileSelect(string strFile) {
 			// 指定したファイルにてリストに追加する
 			string strListName, strMsg;
 			
@@ -2361,12 +2359,12 @@ namespace wpc {
 				strMsg = "下記ファイル名は既にリスト存在します。名前を変えて追加しますか？" + "\r\n" + "\r\n" + "［" + _WpcPath + "］" + "\r\n" + strListName;
 				if (MessageBox.Show(strMsg, "ファイル操作確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No) {
 					Interaction.MsgBox("処理しませんでした。", MsgBoxStyle.Information | MsgBoxStyle.OkOnly, "処理通知");
-					return null;
+					return;
 				} else {
 					strListName = ListFileReName(strListName);
 					if (String.Compare(strListName, "") == 0) {
 						Interaction.MsgBox("処理しませんでした。", MsgBoxStyle.Information | MsgBoxStyle.OkOnly, "処理通知");
-						return null;
+						return;
 					}
 				}
 			}
@@ -2382,7 +2380,6 @@ namespace wpc {
 					ListBox1.Items.Add(strListName);
 				}
 			}
-			return null;
 		}
 		
 		private string ListFileReName(string strFile) {
@@ -2393,9 +2390,6 @@ namespace wpc {
 			if (String.Compare(strInput, "") == 0) {
 				return strInput;
 			} else {
-				if (strInput.IndexOf(".") == - 1) {
-					strFile = strFile + ".bmp";
-				}
 				return Path.ChangeExtension(strInput, ".bmp");
 			}
 		}

@@ -1966,18 +1966,17 @@ namespace wpc {
 
 			// groundフォルダに存在するbmpファイルのファイル名をリストに表示
 
-			string strFuleName;
+			string strFileName;
 
-			int int1 = 0;
+			int interval = 0;
 			_WpcPath = Path.GetFullPath(".");
 
 			foreach(string s in Directory.GetFiles(_WpcPath, "*.bmp")){
-				strFuleName = s;
-				strFuleName = Path.ChangeExtension(strFuleName, ".bmp");
-				ListBox1.Items.Add(Path.GetFileName(strFuleName));
+				strFileName = Path.ChangeExtension(s, ".bmp");
+				ListBox1.Items.Add(Path.GetFileName(strFileName));
 			}
-			int1 = iniRead();
-			NumericUpDown1.Text = (int1 / 1000d).ToString();
+			interval = iniRead();
+			NumericUpDown1.Text = (interval / 1000d).ToString();
 		}
 		
 
@@ -2253,7 +2252,7 @@ namespace wpc {
 			
 
 			string FileFullPathName, strRead;
-			int int1 = 0;
+			int interval = 0;
 
 			int i=0;
 
@@ -2297,17 +2296,17 @@ namespace wpc {
 					}
 				}
 				
-				int1 = System.Convert.ToInt32(strRead);
+				interval = System.Convert.ToInt32(strRead);
 				//1秒以下の場合は1秒にする
-				if(int1 < 1000) {
-					int1 = 1000;
+				if(interval < 1000) {
+					interval = 1000;
 				}
 				
 			} else {
-				int1 = 10000;
+				interval = 10000;
 			}
 			
-			return int1;
+			return interval;
 		}
 		
 		
@@ -2322,12 +2321,12 @@ namespace wpc {
 			
 			System.IO.StreamWriter sw;
 			
-			int int1 = System.Convert.ToInt32(NumericUpDown1.Text);
+			int interval = System.Convert.ToInt32(NumericUpDown1.Text);
 			
 
-			int1 = int1 * 1000;
+			interval = interval * 1000;
 			sw = new StreamWriter(FileFullPathName, false, System.Text.Encoding.GetEncoding(932));
-			sw.Write(int1);
+			sw.Write(interval);
 			sw.Close();
 		}
 
@@ -2598,7 +2597,7 @@ namespace wpc {
 			}
 		}
 		
-		private void ListInMove(int Math)
+		private void ListInMove(int step)
 		{
 			int index;
 			
@@ -2609,13 +2608,13 @@ namespace wpc {
 			if (index == - 1) {
 				Interaction.MsgBox("ファイルを選択して下さい。", MsgBoxStyle.Critical | MsgBoxStyle.OkOnly);
 			} else {
-				if (index + Math > - 1 & index + Math < ListBox1.Items.Count) {
+				if (index + step > - 1 & index + step < ListBox1.Items.Count) {
 					
-					string i = ((string)ListBox1.Items[index]);
+					string item = ((string)ListBox1.Items[index]);
 					//まずｺﾋﾟｰしてから削除する
 					ListBox1.Items.RemoveAt(index);
-					ListBox1.Items.Insert(index + Math, i);
-					ListBox1.SelectedItem = ListBox1.Items[index + Math];
+					ListBox1.Items.Insert(index + step, item);
+					ListBox1.SelectedItem = ListBox1.Items[index + step];
 				} else {
 					ListBox1.SelectedItem = ListBox1.Items[index];
 				}

@@ -23,7 +23,7 @@ namespace wpc
 			int fuWinIni
 		);
 
-    	static readonly string _defaultWilePath = Path.GetFullPath(".")+"\\";
+    	static readonly string _defaultFilePath = Path.GetFullPath(".")+"\\";
 
 		/// <summary>
 		/// Set the passed image file as the user's desktop wallpaper
@@ -38,9 +38,9 @@ namespace wpc
 		      
 			//registry
 			RegistryKey key = Registry.CurrentUser.OpenSubKey("Control Panel\\Desktop", true);
-			string BitmapPath = _defaultWilePath + filename;
+			string BitmapPath = _defaultFilePath + filename;
             switch(location) {
-				//以下はFlagsとして本来建てるべきだが、独占的関係に有りof統計学
+				//以下はFlagsとして本来建てるべきだが、独占的関係に有り
 				case WallpaperLocation.Tile:
 					key.SetValue("Wallpaper", BitmapPath);
 					key.SetValue("TileWallpaper", "1");

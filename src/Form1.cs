@@ -2050,14 +2050,14 @@ namespace wpc {
 		private void Button5_Click(object sender, System.EventArgs e)
 		{
 			
-			// リストから削除するボタンが押されたときのイベント(このメソッド閉じる）
+			// リストから削除するボタンが押されたときのイベント
 			DeleteFileList();
 		}
 		
 		private void Button8_Click(object sender, System.EventArgs e)
 		{
 			
-			// 全消去ボタンが押されたときのイベント(このメソッド閉じる）
+			// 全消去ボタンが押されたときのイベント
 			DeleteAllFileList();
 		}
 		
@@ -2076,19 +2076,19 @@ namespace wpc {
 		private void Button6_Click(object sender, System.EventArgs e)
 		{
 			
-			// 初期値ボタンが押されたときのイベント(このメソッド閉じる）
+			// 初期値ボタンが押されたときのイベント
 			
 			NumericUpDown1.Text = "10";
 		}
 		
-		// ﾌｧｲﾙを適用するボタンが押されたときのイベント(このメソッド閉じる）
+		// ﾌｧｲﾙを適用するボタンが押されたときのイベント
 		
 		private void Button2_Click(object sender, System.EventArgs e)
 		{
 			FileOneChange();
 		}
 		
-		// 変更ボタンが押されたときのイベント(このメソッド閉じる）
+		// 変更ボタンが押されたときのイベント
 		
 		private void Button4_Click(object sender, System.EventArgs e)
 		{
@@ -2098,7 +2098,7 @@ namespace wpc {
 		private void Button7_Click(object sender, System.EventArgs e)
 		{
 			
-			// アプリケーションを終了するボタンが押されたときのイベント(このメソッド閉じる）
+			// アプリケーションを終了するボタンが押されたときのイベント
 			
 			if( NotifyIcon1.Visible ) {
 				NotifyIcon1.Visible = false;
@@ -2248,7 +2248,7 @@ namespace wpc {
 		#endregion
 		private int iniRead() {
 			
-			// 時間間隔のファイルを読込む (このメソッド閉じる）
+			// 時間間隔のファイルを読込む
 			
 
 			string FileFullPathName, strRead;
@@ -2332,7 +2332,7 @@ namespace wpc {
 
 		private void FileAddList() {
 			
-			// ファイルを選択をしてファイル名をリストリストに追加 (このメソッド閉じる）
+			// ファイルを選択をしてファイル名をリストに追加
 			
 			
 			try {
@@ -2425,7 +2425,7 @@ namespace wpc {
 		
 		private void FileOneChange() {
 			
-			// 選択したファイルを壁紙にして変更する (このメソッド閉じる）
+			// 選択したファイルを壁紙にして変更する
 			
 
 			int index;
@@ -2446,7 +2446,7 @@ namespace wpc {
 
 		private void WpcStart()
 		{
-			// 壁紙変更処理メイン部分 (このメソッド閉じる）
+			// 壁紙変更処理メイン部分
 			
 			int i = 0;
 			if (String.Compare(Button4.Text, "切替終了", false) == 0) {

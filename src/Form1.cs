@@ -108,13 +108,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_OpenFileDialog1 != null)
-				{
-				}
 				_OpenFileDialog1 = value;
-				if (_OpenFileDialog1 != null)
-				{
-				}
 			}
 		}
 		
@@ -198,13 +192,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_GroupBox1 != null)
-				{
-				}
 				_GroupBox1 = value;
-				if (_GroupBox1 != null)
-				{
-				}
 			}
 		}
 		
@@ -214,13 +202,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_GroupBox2 != null)
-				{
-				}
 				_GroupBox2 = value;
-				if (_GroupBox2 != null)
-				{
-				}
 			}
 		}
 		
@@ -286,13 +268,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_Label1 != null)
-				{
-				}
 				_Label1 = value;
-				if (_Label1 != null)
-				{
-				}
 			}
 		}
 		
@@ -338,13 +314,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_ContextMenu1 != null)
-				{
-				}
 				_ContextMenu1 = value;
-				if (_ContextMenu1 != null)
-				{
-				}
 			}
 		}
 		
@@ -408,13 +378,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_MainMenu1 != null)
-				{
-				}
 				_MainMenu1 = value;
-				if (_MainMenu1 != null)
-				{
-				}
 			}
 		}
 		
@@ -424,13 +388,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_MenuItem4 != null)
-				{
-				}
 				_MenuItem4 = value;
-				if (_MenuItem4 != null)
-				{
-				}
 			}
 		}
 		
@@ -476,13 +434,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_MenuItem7 != null)
-				{
-				}
 				_MenuItem7 = value;
-				if (_MenuItem7 != null)
-				{
-				}
 			}
 		}
 		
@@ -492,13 +444,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_MenuItem8 != null)
-				{
-				}
 				_MenuItem8 = value;
-				if (_MenuItem8 != null)
-				{
-				}
 			}
 		}
 		
@@ -508,13 +454,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_MenuItem9 != null)
-				{
-				}
 				_MenuItem9 = value;
-				if (_MenuItem9 != null)
-				{
-				}
 			}
 		}
 		
@@ -578,13 +518,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_MenuItem13 != null)
-				{
-				}
 				_MenuItem13 = value;
-				if (_MenuItem13 != null)
-				{
-				}
 			}
 		}
 		
@@ -648,13 +582,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_MenuItem17 != null)
-				{
-				}
 				_MenuItem17 = value;
-				if (_MenuItem17 != null)
-				{
-				}
 			}
 		}
 		
@@ -700,13 +628,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_MenuItem20 != null)
-				{
-				}
 				_MenuItem20 = value;
-				if (_MenuItem20 != null)
-				{
-				}
 			}
 		}
 		
@@ -770,13 +692,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_MenuItem24 != null)
-				{
-				}
 				_MenuItem24 = value;
-				if (_MenuItem24 != null)
-				{
-				}
 			}
 		}
 		
@@ -804,13 +720,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_MenuItem26 != null)
-				{
-				}
 				_MenuItem26 = value;
-				if (_MenuItem26 != null)
-				{
-				}
 			}
 		}
 		
@@ -838,13 +748,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_GroupBox3 != null)
-				{
-				}
 				_GroupBox3 = value;
-				if (_GroupBox3 != null)
-				{
-				}
 			}
 		}
 		
@@ -962,13 +866,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_ContextMenu2 != null)
-				{
-				}
 				_ContextMenu2 = value;
-				if (_ContextMenu2 != null)
-				{
-				}
 			}
 		}
 		
@@ -1050,13 +948,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_MenuItem33 != null)
-				{
-				}
 				_MenuItem33 = value;
-				if (_MenuItem33 != null)
-				{
-				}
 			}
 		}
 		
@@ -1084,13 +976,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_MenuItem37 != null)
-				{
-				}
 				_MenuItem37 = value;
-				if (_MenuItem37 != null)
-				{
-				}
 			}
 		}
 		
@@ -1136,13 +1022,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_MenuItem39 != null)
-				{
-				}
 				_MenuItem39 = value;
-				if (_MenuItem39 != null)
-				{
-				}
 			}
 		}
 		
@@ -1152,13 +1032,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_MenuItem35 != null)
-				{
-				}
 				_MenuItem35 = value;
-				if (_MenuItem35 != null)
-				{
-				}
 			}
 		}
 		
@@ -1204,13 +1078,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_MenuItem42 != null)
-				{
-				}
 				_MenuItem42 = value;
-				if (_MenuItem42 != null)
-				{
-				}
 			}
 		}
 		
@@ -1256,13 +1124,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_MenuItem45 != null)
-				{
-				}
 				_MenuItem45 = value;
-				if (_MenuItem45 != null)
-				{
-				}
 			}
 		}
 		
@@ -1272,13 +1134,7 @@ namespace wpc {
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] 
 			set {
-				if (_MenuItem46 != null)
-				{
-				}
 				_MenuItem46 = value;
-				if (_MenuItem46 != null)
-				{
-				}
 			}
 		}
 		

@@ -1411,7 +1411,7 @@ namespace wpc {
 			// 
 			// Button9
 			// 
-			this.Button9.Font = new System.Drawing.Font("MS UI Gothic", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
+			this.Button9.Font = new System.Drawing.Font("MS UI Gothic", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.Button9.Location = new System.Drawing.Point(352, 195);
 			this.Button9.Name = "Button9";
 			this.Button9.Size = new System.Drawing.Size(24, 14);
@@ -1420,7 +1420,7 @@ namespace wpc {
 			// 
 			// Button3
 			// 
-			this.Button3.Font = new System.Drawing.Font("MS UI Gothic", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
+			this.Button3.Font = new System.Drawing.Font("MS UI Gothic", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.Button3.Location = new System.Drawing.Point(352, 181);
 			this.Button3.Name = "Button3";
 			this.Button3.Size = new System.Drawing.Size(24, 14);

@@ -62,7 +62,7 @@ namespace wpc {
 			// 
 			// TextBox11
 			// 
-			this.TextBox11.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.TextBox11.BackColor = System.Drawing.Color.FromArgb(192, 192, 0);
 			this.TextBox11.Location = new System.Drawing.Point(557, 183);
 			this.TextBox11.Multiline = true;
 			this.TextBox11.Name = "TextBox11";
@@ -71,7 +71,7 @@ namespace wpc {
 			// 
 			// TextBox9
 			// 
-			this.TextBox9.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.TextBox9.BackColor = System.Drawing.Color.FromArgb(192, 192, 0);
 			this.TextBox9.Location = new System.Drawing.Point(444, 131);
 			this.TextBox9.Multiline = true;
 			this.TextBox9.Name = "TextBox9";
@@ -80,7 +80,7 @@ namespace wpc {
 			// 
 			// TextBox10
 			// 
-			this.TextBox10.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.TextBox10.BackColor = System.Drawing.Color.FromArgb(192, 192, 0);
 			this.TextBox10.Location = new System.Drawing.Point(472, 227);
 			this.TextBox10.Multiline = true;
 			this.TextBox10.Name = "TextBox10";
@@ -89,7 +89,7 @@ namespace wpc {
 			// 
 			// TextBox8
 			// 
-			this.TextBox8.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.TextBox8.BackColor = System.Drawing.Color.FromArgb(192, 192, 0);
 			this.TextBox8.Location = new System.Drawing.Point(360, 168);
 			this.TextBox8.Multiline = true;
 			this.TextBox8.Name = "TextBox8";
@@ -98,7 +98,7 @@ namespace wpc {
 			// 
 			// TextBox7
 			// 
-			this.TextBox7.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.TextBox7.BackColor = System.Drawing.Color.FromArgb(192, 192, 0);
 			this.TextBox7.Location = new System.Drawing.Point(207, 183);
 			this.TextBox7.Multiline = true;
 			this.TextBox7.Name = "TextBox7";
@@ -107,7 +107,7 @@ namespace wpc {
 			// 
 			// TextBox6
 			// 
-			this.TextBox6.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.TextBox6.BackColor = System.Drawing.Color.FromArgb(192, 192, 0);
 			this.TextBox6.Location = new System.Drawing.Point(312, 132);
 			this.TextBox6.Multiline = true;
 			this.TextBox6.Name = "TextBox6";
@@ -116,7 +116,7 @@ namespace wpc {
 			// 
 			// TextBox5
 			// 
-			this.TextBox5.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.TextBox5.BackColor = System.Drawing.Color.FromArgb(192, 192, 0);
 			this.TextBox5.Location = new System.Drawing.Point(511, 89);
 			this.TextBox5.Multiline = true;
 			this.TextBox5.Name = "TextBox5";
@@ -125,7 +125,7 @@ namespace wpc {
 			// 
 			// TextBox4
 			// 
-			this.TextBox4.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.TextBox4.BackColor = System.Drawing.Color.FromArgb(192, 192, 0);
 			this.TextBox4.Location = new System.Drawing.Point(422, 41);
 			this.TextBox4.Multiline = true;
 			this.TextBox4.Name = "TextBox4";
@@ -134,7 +134,7 @@ namespace wpc {
 			// 
 			// TextBox3
 			// 
-			this.TextBox3.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.TextBox3.BackColor = System.Drawing.Color.FromArgb(192, 192, 0);
 			this.TextBox3.Location = new System.Drawing.Point(280, 47);
 			this.TextBox3.Multiline = true;
 			this.TextBox3.Name = "TextBox3";
@@ -143,7 +143,7 @@ namespace wpc {
 			// 
 			// TextBox1
 			// 
-			this.TextBox1.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.TextBox1.BackColor = System.Drawing.Color.FromArgb(192, 192, 0);
 			this.TextBox1.Location = new System.Drawing.Point(134, 89);
 			this.TextBox1.Multiline = true;
 			this.TextBox1.Name = "TextBox1";
@@ -152,7 +152,7 @@ namespace wpc {
 			// 
 			// TextBox2
 			// 
-			this.TextBox2.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(192)), ((System.Byte)(0)));
+			this.TextBox2.BackColor = System.Drawing.Color.FromArgb(192, 192, 0);
 			this.TextBox2.Location = new System.Drawing.Point(252, 227);
 			this.TextBox2.Multiline = true;
 			this.TextBox2.Name = "TextBox2";
@@ -181,9 +181,9 @@ namespace wpc {
 			// 
 			// Button2
 			// 
-			this.Button2.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(192)), ((System.Byte)(192)));
+			this.Button2.BackColor = System.Drawing.Color.FromArgb(0, 192, 192);
 			this.Button2.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.Button2.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(0)), ((System.Byte)(0)));
+			this.Button2.ForeColor = System.Drawing.Color.FromArgb(192, 0, 0);
 			this.Button2.Location = new System.Drawing.Point(32, 344);
 			this.Button2.Name = "Button2";
 			this.Button2.Size = new System.Drawing.Size(96, 24);
